@@ -367,6 +367,10 @@ namespace Makro
 
         private void co_submakro_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono fires this while Items.RemoveAt takes the selected step away, with no step
+            // selected; the controls then keep their values until the next step is selected.
+            if (this.co_submakro.SelectedItem == null)
+                return;
             // Each item text has the form "delay ms key", as built in makroauslesen and
             // addsubmakro. Splitting on " ms " puts the delay in x[0] and the key in x[1]. Both go
             // back into the edit controls, so "Ändern" starts from the step's current values.
