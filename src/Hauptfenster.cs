@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Makro
@@ -29,6 +30,37 @@ namespace Makro
         {
             Program.DATEI.SaveValues(this.einstellungen.smakrodatei);
             this.einstellungen.SaveValues();
+        }
+
+        /// <summary>
+        /// Spielt jedes Makro, dessen Auslöser (Eintrag 0) die gedrückte Taste benennt. Anders als
+        /// KeyDown läuft das unter Mono einmal je Tastendruck, welches Steuerelement auch den Fokus hat.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            Keys taste = keyData & Keys.KeyCode;
+            // Die Umschalttasten selbst heißen in der Auslöserliste Alt, Control und Shift.
+            if (taste == Keys.Menu)
+                taste = Keys.Alt;
+            else if (taste == Keys.ControlKey)
+                taste = Keys.Control;
+            else if (taste == Keys.ShiftKey)
+                taste = Keys.Shift;
+            bool gespielt = false;
+            foreach (string[] makro in Program.DATEI.Liste)
+            {
+                if (Enum.IsDefined(typeof(Keys), makro[0]) && (Keys)Enum.Parse(typeof(Keys), makro[0]) == taste)
+                {
+                    // Jeder Schritt: erst seine Verzögerung abwarten, dann seine Tasten senden.
+                    for (int i = 1; i + 1 < makro.Length; i += 2)
+                    {
+                        Thread.Sleep(int.Parse(makro[i]));
+                        Senden.TextSenden(makro[i + 1]);
+                    }
+                    gespielt = true;
+                }
+            }
+            return gespielt || base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

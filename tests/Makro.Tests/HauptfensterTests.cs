@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -196,6 +199,50 @@ namespace Makro.Tests
             Assert.Equal(new[] { "F5" }, dateien.LoadValues(eigene).Liste.Single());
             Assert.False(File.Exists(makrodatei));
             File.Delete(eigene);
+        }
+
+        /// <summary>
+        /// Drückt eine echte Taste, wie xdotool sie schickt, und lässt dem Programm Zeit dafür.
+        /// </summary>
+        static void Taste(string name)
+        {
+            Process.Start("xdotool", "key " + name).WaitForExit();
+            Thread.Sleep(500);
+        }
+
+        [Fact]
+        public void Ausloeser_spielt_seine_Schritte_einmal()
+        {
+            // Program.Main läuft in seinem eigenen Thread mit seiner Nachrichtenschleife.
+            Thread programm = new Thread(() => typeof(Hauptfenster).Assembly.EntryPoint.Invoke(null, null));
+            programm.SetApartmentState(ApartmentState.STA);
+            programm.Start();
+            Hauptfenster f;
+            while ((f = Application.OpenForms.OfType<Hauptfenster>().FirstOrDefault()) == null || !f.IsHandleCreated)
+                Thread.Sleep(50);
+            Control box = null;
+            f.Invoke((MethodInvoker)(() =>
+            {
+                MakroHinzufuegen(f, "F2", "0", "ShiftaD1", "100", "D2");
+                MakroHinzufuegen(f, "Return", "0", "D3");
+                MakroHinzufuegen(f, "Shift", "0", "Space");
+                // "123" ist der Zahlwert von F12, aber kein Tastenname.
+                MakroHinzufuegen(f, "123", "0", "D5");
+                box = Teil(f, "co_makroausloeseradd");
+                box.Text = "";
+                box.Focus();
+            }));
+            Func<string> text = () => (string)f.Invoke((Func<string>)(() => box.Text));
+            Taste("F3");
+            Taste("F12");
+            Assert.Equal("", text());
+            Taste("F2");
+            Assert.Equal("A!2", text());
+            Taste("KP_Enter");
+            Taste("Shift_L");
+            Assert.Equal("A!23 ", text());
+            f.Invoke((MethodInvoker)f.Close);
+            programm.Join();
         }
     }
 }
