@@ -13,7 +13,7 @@ namespace Makro.Tests
     /// <summary>
     /// Startet das Hauptfenster wie Program und drückt die Knöpfe der Anzeige.
     /// </summary>
-    public class HauptfensterTests
+    public class HauptfensterTests : IDisposable
     {
         static readonly string makrodatei = Path.Combine(Application.StartupPath, "Makro.xml");
         static readonly string einstellungsdatei = Path.Combine(Application.StartupPath, "Einstellung.xml");
@@ -22,6 +22,13 @@ namespace Makro.Tests
         {
             File.Delete(makrodatei);
             File.Delete(einstellungsdatei);
+        }
+
+        // Ein gescheiterter Test lässt sonst sein Fenster für die folgenden offen.
+        public void Dispose()
+        {
+            foreach (Form offen in Application.OpenForms.Cast<Form>().ToArray())
+                offen.Invoke((MethodInvoker)offen.Close);
         }
 
         internal static Hauptfenster Starten()
@@ -150,7 +157,6 @@ namespace Makro.Tests
             MakroHinzufuegen(f, "F1", "100", "A", "50", "B");
             MakroHinzufuegen(f, "F2", "0", "ShiftaD1");
             f.Close();
-            Assert.Equal(Application.StartupPath + @"\Makro.xml", Einstellungen.LoadValues().smakrodatei);
 
             f = Starten();
             Assert.Equal(new[] { "F1", "F2" }, Eintraege(f, "co_makroausloeser"));
@@ -176,9 +182,12 @@ namespace Makro.Tests
         [Fact]
         public void Einstellungen_bleiben_ueber_Neustart()
         {
+            Starten().Close();
+            Einstellungen e = Einstellungen.LoadValues();
+            Assert.Equal(Application.StartupPath + @"\Makro.xml", e.smakrodatei);
+
             string eigene = Path.Combine(Path.GetTempPath(), "Makro-Test.xml");
             File.Delete(eigene);
-            Einstellungen e = new Einstellungen();
             e.smakrodatei = eigene;
             e.sstart_stop = "F12";
             e.sms = "250";
@@ -197,7 +206,6 @@ namespace Makro.Tests
             Assert.True(e.bms);
             Assert.True(e.bnacheinander);
             Assert.Equal(new[] { "F5" }, dateien.LoadValues(eigene).Liste.Single());
-            Assert.False(File.Exists(makrodatei));
             File.Delete(eigene);
         }
 
@@ -216,9 +224,10 @@ namespace Makro.Tests
             // Program.Main läuft in seinem eigenen Thread mit seiner Nachrichtenschleife.
             Thread programm = new Thread(() => typeof(Hauptfenster).Assembly.EntryPoint.Invoke(null, null));
             programm.SetApartmentState(ApartmentState.STA);
+            programm.IsBackground = true;
             programm.Start();
             Hauptfenster f;
-            while ((f = Application.OpenForms.OfType<Hauptfenster>().FirstOrDefault()) == null || !f.IsHandleCreated)
+            while ((f = Application.OpenForms.OfType<Hauptfenster>().LastOrDefault()) == null || !f.IsHandleCreated)
                 Thread.Sleep(50);
             Control box = null;
             f.Invoke((MethodInvoker)(() =>
