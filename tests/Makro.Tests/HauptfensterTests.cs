@@ -31,7 +31,7 @@ namespace Makro.Tests
                 offen.Invoke((MethodInvoker)offen.Close);
         }
 
-        internal static Hauptfenster Starten()
+        static Hauptfenster Starten()
         {
             Hauptfenster f = new Hauptfenster();
             f.Show();
@@ -39,12 +39,12 @@ namespace Makro.Tests
             return f;
         }
 
-        internal static Control Teil(Form f, string name)
+        static Control Teil(Form f, string name)
         {
             return f.Controls["anzeige1"].Controls[name];
         }
 
-        internal static void Druecken(Form f, string knopf)
+        static void Druecken(Form f, string knopf)
         {
             ((Button)Teil(f, knopf)).PerformClick();
         }
@@ -54,7 +54,7 @@ namespace Makro.Tests
             return ((ComboBox)Teil(f, box)).Items.Cast<object>().Select(o => o.ToString()).ToArray();
         }
 
-        internal static void MakroHinzufuegen(Form f, string ausloeser, params string[] schritte)
+        static void MakroHinzufuegen(Form f, string ausloeser, params string[] schritte)
         {
             Teil(f, "co_makroausloeseradd").Text = ausloeser;
             Druecken(f, "btn_addmakro");
