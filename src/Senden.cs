@@ -35,40 +35,23 @@ namespace Makro
 
             Text = Temp;
 
-            // Each "Alt" gets one closing parenthesis at the very end, so every modifier group
-            // stays open until the end of the text; "AltA" becomes "%(A)".
-            for (int i = 0; i < countsubstring(Text, "Alt"); i++)
-            {
-                Text += ")";
-            }
+            // Alt, Control and Shift hold their modifier for the one key that follows them, as
+            // SendKeys' own % ^ + do; "AltAB" becomes "%AB".
+            Text = Text.Replace("Alt", "%");
 
-            Text = Text.Replace("Alt", "%(");
+            Text = Text.Replace("Control", "^");
 
-            // The count is recomputed on every pass, but Replace has not yet run, so the loop adds
-            // exactly one ")" per occurrence.
-            for (int i = 0; i < countsubstring(Text, "Control"); i++)
-            {
-                Text += ")";
-            }
-
-            Text = Text.Replace("Control", "^(");
-
-            for (int i = 0; i < countsubstring(Text, "Shift"); i++)
-            {
-                Text += ")";
-            }
-
-            Text = Text.Replace("Shift", "+(");
+            Text = Text.Replace("Shift", "+");
 
             // Replacements run in this order and match substrings, so a later name can hit text
             // produced by an earlier one; "Up" also matches inside "PageUp" only if "PageUp" had
-            // not been replaced before it.
+            // not been replaced before it, and so "PageDown" and "PrintScreen" go before "Down"
+            // and "Print".
             Text = Text.Replace("Back", "{BS}");
             Text = Text.Replace("Pause", "{BREAK}");
             Text = Text.Replace("CapsLock", "{CAPSLOCK}");
             Text = Text.Replace("Capital", "{CAPSLOCK}");
             Text = Text.Replace("Delete", "{DEL}");
-            Text = Text.Replace("Down", "{DOWN}");
             Text = Text.Replace("End", "{END}");
             Text = Text.Replace("Enter", "{ENTER}");
             Text = Text.Replace("Return", "{ENTER}");
@@ -80,17 +63,18 @@ namespace Makro
             Text = Text.Replace("NumLock", "{NUMLOCK}");
             Text = Text.Replace("Next", "{PGDN}");
             Text = Text.Replace("PageDown", "{PGDN}");
+            Text = Text.Replace("Down", "{DOWN}");
             Text = Text.Replace("Prior", "{PGUP}");
             Text = Text.Replace("PageUp", "{PGUP}");
-            Text = Text.Replace("Print", "{PRTSC}");
             Text = Text.Replace("PrintScreen", "{PRTSC}");
+            Text = Text.Replace("Print", "{PRTSC}");
             Text = Text.Replace("Snapshot", "{PRTSC}");
             Text = Text.Replace("Right", "{RIGHT}");
             Text = Text.Replace("Scroll", "{SCROLLLOCK}");
             Text = Text.Replace("Tab", "{TAB}");
             Text = Text.Replace("Up", "{UP}");
-            // "F1" is replaced before "F10" to "F16", so those become "{F1}0" and so on rather
-            // than "{F10}".
+            // "F1" is replaced before "F10" to "F16", so those first become "{F1}0" and so on;
+            // their own lines then turn that into "{F10}".
             Text = Text.Replace("F1", "{F1}");
             Text = Text.Replace("F2", "{F2}");
             Text = Text.Replace("F3", "{F3}");
@@ -100,13 +84,13 @@ namespace Makro
             Text = Text.Replace("F7", "{F7}");
             Text = Text.Replace("F8", "{F8}");
             Text = Text.Replace("F9", "{F9}");
-            Text = Text.Replace("F10", "{F10}");
-            Text = Text.Replace("F11", "{F11}");
-            Text = Text.Replace("F12", "{F12}");
-            Text = Text.Replace("F13", "{F13}");
-            Text = Text.Replace("F14", "{F14}");
-            Text = Text.Replace("F15", "{F15}");
-            Text = Text.Replace("F16", "{F16}");
+            Text = Text.Replace("{F1}0", "{F10}");
+            Text = Text.Replace("{F1}1", "{F11}");
+            Text = Text.Replace("{F1}2", "{F12}");
+            Text = Text.Replace("{F1}3", "{F13}");
+            Text = Text.Replace("{F1}4", "{F14}");
+            Text = Text.Replace("{F1}5", "{F15}");
+            Text = Text.Replace("{F1}6", "{F16}");
             Text = Text.Replace("Add", "{ADD}");
             Text = Text.Replace("Subtract", "{SUBTRACT}");
             Text = Text.Replace("Multiply", "{MULTIPLY}");

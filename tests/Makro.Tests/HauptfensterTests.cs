@@ -246,10 +246,10 @@ namespace Makro.Tests
             Taste("F12");
             Assert.Equal("", text());
             Taste("F2");
-            Assert.Equal("A!2", text());
+            Assert.Equal("A12", text());
             Taste("KP_Enter");
             Taste("Shift_L");
-            Assert.Equal("A!23 ", text());
+            Assert.Equal("A123 ", text());
             f.Invoke((MethodInvoker)f.Close);
             programm.Join();
         }
