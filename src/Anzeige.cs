@@ -276,14 +276,14 @@ namespace Makro
 
         private void btn_makroausloeser_change_Click(object sender, EventArgs e)
         {
-            // Without any macro there is no selected entry to rename.
-            if (this.co_makroausloeser.Items.Count > 0)
+            // Without a selected macro there is no entry to rename.
+            if (this.co_makroausloeser.SelectedIndex >= 0)
                 this.makroausloeseraendern(this.co_makroausloeseradd.Text);
         }
 
         private void btn_delmakro_Click(object sender, EventArgs e)
         {
-            if (this.co_makroausloeser.Items.Count > 0)
+            if (this.co_makroausloeser.SelectedIndex >= 0)
             {
                 // The macro is removed from the data and from the combo box at the same index.
                 // This keeps both lists index-aligned for every later lookup by SelectedIndex.
@@ -305,20 +305,20 @@ namespace Makro
 
         private void btn_addsubmakro_Click(object sender, EventArgs e)
         {
-            if (this.co_makroausloeser.Items.Count > 0)
+            if (this.co_makroausloeser.SelectedIndex >= 0)
                 this.addsubmakro(this.num_ms.Value.ToString(), this.co_makrotasten.Text);
         }
 
         private void btn_submakro_change_Click(object sender, EventArgs e)
         {
-            // Both a macro and at least one step must exist before a step can be changed.
-            if(this.co_makroausloeser.Items.Count > 0 && this.co_submakro.Items.Count > 0)
+            // A macro must be selected and have at least one step before a step can be changed.
+            if(this.co_makroausloeser.SelectedIndex >= 0 && this.co_submakro.Items.Count > 0)
                 this.submakroaendern(this.num_ms.Value.ToString(),this.co_makrotasten.Text);
         }
 
         private void btn_delsubmakro_Click(object sender, EventArgs e)
         {
-            if (this.co_makroausloeser.Items.Count > 0 && this.co_submakro.Items.Count > 0)
+            if (this.co_makroausloeser.SelectedIndex >= 0 && this.co_submakro.Items.Count > 0)
             {
                 // Steps are stored in pairs after the trigger. Step n has its delay at n * 2 + 1
                 // and its key at n * 2 + 2. For example, step 1 of { "F1", "100", "A", "50", "B" }
@@ -372,9 +372,10 @@ namespace Makro
             if (this.co_submakro.SelectedItem == null)
                 return;
             // Each item text has the form "delay ms key", as built in makroauslesen and
-            // addsubmakro. Splitting on " ms " puts the delay in x[0] and the key in x[1]. Both go
-            // back into the edit controls, so "Ändern" starts from the step's current values.
-            string[] x = this.co_submakro.SelectedItem.ToString().Split(new string[] { " ms " }, StringSplitOptions.RemoveEmptyEntries);
+            // addsubmakro. Splitting on " ms " puts the delay in x[0] and the key in x[1], which is
+            // empty for a step without a key. Both go back into the edit controls, so "Ändern"
+            // starts from the step's current values.
+            string[] x = this.co_submakro.SelectedItem.ToString().Split(new string[] { " ms " }, StringSplitOptions.None);
             this.ms = x[0];
             this.co_makrotasten.Text = x[1];
         }

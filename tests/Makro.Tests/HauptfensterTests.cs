@@ -103,6 +103,15 @@ namespace Makro.Tests
             Assert.Equal(new[] { "F3", "F2" }, Eintraege(f, "co_makroausloeser"));
             Assert.Equal(new[] { "F3", "100", "A" }, Program.DATEI.Liste[0]);
 
+            // Nach makrolisteladen ist kein Makro gewählt: die Knöpfe tun dann nichts.
+            ((Anzeige)f.Controls["anzeige1"]).makrolisteladen();
+            foreach (string knopf in new[] { "btn_makroausloeser_change", "btn_delmakro", "btn_addsubmakro", "btn_submakro_change", "btn_delsubmakro" })
+                Druecken(f, knopf);
+            Assert.Equal(new[] { "F3", "F2" }, Eintraege(f, "co_makroausloeser"));
+            Assert.Equal(new[] { "F3", "100", "A" }, Program.DATEI.Liste[0]);
+            Assert.Equal(new[] { "F2" }, Program.DATEI.Liste[1]);
+            Waehlen(f, "co_makroausloeser", 0);
+
             Druecken(f, "btn_delmakro");
             Assert.Equal(new[] { "F2" }, Eintraege(f, "co_makroausloeser"));
             Assert.Equal(0, Gewaehlt(f, "co_makroausloeser"));
@@ -147,6 +156,12 @@ namespace Makro.Tests
             Druecken(f, "btn_delsubmakro");
             Assert.Empty(Eintraege(f, "co_submakro"));
             Assert.Equal(new[] { "F1" }, Program.DATEI.Liste[0]);
+
+            // Ein Schritt ohne Taste.
+            SchrittSetzen(f, "10", "", "btn_addsubmakro");
+            Assert.Equal(new[] { "10 ms " }, Eintraege(f, "co_submakro"));
+            Assert.Equal(new[] { "F1", "10", "" }, Program.DATEI.Liste[0]);
+            Assert.Equal("", Teil(f, "co_makrotasten").Text);
             f.Close();
         }
 
