@@ -81,14 +81,14 @@ namespace Makro
         {
             // The path depends on the program folder, not the working directory, so settings
             // follow the executable.
-            string kclsmain = Application.StartupPath + EINSTELLUNGEN;
+            string s_datei = Application.StartupPath + EINSTELLUNGEN;
             Einstellungen EinstellObj = new Einstellungen();  // Objekt-Instanz erzeugen
 
-            if (File.Exists(kclsmain))
+            if (File.Exists(s_datei))
             {
-                FileInfo EinstellDatei = new FileInfo(kclsmain);
+                FileInfo EinstellDatei = new FileInfo(s_datei);
                 XmlSerializer s = new XmlSerializer(typeof(Einstellungen));
-                FileStream fstr = File.Open(kclsmain, FileMode.Open, FileAccess.Read);
+                FileStream fstr = File.Open(s_datei, FileMode.Open, FileAccess.Read);
                 try
                 {
                     // DTD processing is prohibited and external references are not resolved while
@@ -117,11 +117,11 @@ namespace Makro
         // Instanzmethode um die Konfiguration in einer XML-Datei zu speichern.
         public void SaveValues()
         {
-            string kclsmain = Application.StartupPath + EINSTELLUNGEN;
+            string s_datei = Application.StartupPath + EINSTELLUNGEN;
             XmlSerializer s = new XmlSerializer(typeof(Einstellungen));
             // FileMode.Create overwrites the previous file, so settings are replaced as a whole on
             // each save.
-            FileStream fstr = File.Open(kclsmain, FileMode.Create, FileAccess.Write);
+            FileStream fstr = File.Open(s_datei, FileMode.Create, FileAccess.Write);
             try
             {
                 s.Serialize(fstr, this);
