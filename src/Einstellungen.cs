@@ -86,7 +86,6 @@ namespace Makro
 
             if (File.Exists(s_datei))
             {
-                FileInfo EinstellDatei = new FileInfo(s_datei);
                 XmlSerializer s = new XmlSerializer(typeof(Einstellungen));
                 FileStream fstr = File.Open(s_datei, FileMode.Open, FileAccess.Read);
                 try

@@ -55,7 +55,6 @@ namespace Makro
 
             if (File.Exists(s_datei))
             {
-                FileInfo EinstellDatei = new FileInfo(s_datei);
                 XmlSerializer s = new XmlSerializer(typeof(dateien));
                 FileStream fstr = File.Open(s_datei, FileMode.Open, FileAccess.Read);
                 try
