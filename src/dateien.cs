@@ -51,7 +51,7 @@ namespace Makro
         {
             // A missing file or a file that cannot be read yields an empty list instead of an
             // error.
-            dateien EinstellObj = new dateien();
+            dateien DateiObj = new dateien();
 
             if (File.Exists(s_datei))
             {
@@ -66,7 +66,7 @@ namespace Makro
                     {
                         // Any exception from reading is swallowed and the empty object made above
                         // is returned.
-                        EinstellObj = (dateien)s.Deserialize(reader);
+                        DateiObj = (dateien)s.Deserialize(reader);
                     }
                 }
                 catch
@@ -79,7 +79,7 @@ namespace Makro
                 }
             }
 
-            return EinstellObj;  // das Konfigurationsobjekt zurückgeben
+            return DateiObj;  // das Konfigurationsobjekt zurückgeben
         }
 
         public void SaveValues(string s_datei)
