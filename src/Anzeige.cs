@@ -259,8 +259,7 @@ namespace Makro
             }
             al.Add(sms);
             al.Add(s);
-            string[] arr = new string[al.Count];
-            arr = (string[])al.ToArray(typeof(string));
+            string[] arr = (string[])al.ToArray(typeof(string));
             Program.DATEI.Liste[this.co_makroausloeser.SelectedIndex] = arr;
 
 
