@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,25 +16,13 @@ namespace Makro.Tests
             Application.DoEvents();
             f.Activate();
             box.Focus();
+            // Leert die Box, lässt senden tippen und gibt zurück, was ankam.
+            Func<Action, string> getippt = senden => { box.Text = ""; senden(); Application.DoEvents(); return box.Text; };
             foreach (string[] fall in new[] { new[] { "ShiftaD1", "A1" }, new[] { "D1SpaceD2", "1 2" }, new[] { "xBackD2", "2" } })
-            {
-                box.Text = "";
-                Senden.TextSenden(fall[0]);
-                Application.DoEvents();
-                Assert.Equal(fall[1], box.Text);
-            }
+                Assert.Equal(fall[1], getippt(() => Senden.TextSenden(fall[0])));
             // Längere Namen, die einen kürzeren enthalten, tippen dieselbe Taste wie ihr SendKeys-Code.
             foreach (string[] fall in new[] { new[] { "F10", "{F10}" }, new[] { "PageDown", "{PGDN}" }, new[] { "PrintScreen", "{PRTSC}" } })
-            {
-                box.Text = "";
-                SendKeys.SendWait(fall[1]);
-                Application.DoEvents();
-                string erwartet = box.Text;
-                box.Text = "";
-                Senden.TextSenden(fall[0]);
-                Application.DoEvents();
-                Assert.Equal(erwartet, box.Text);
-            }
+                Assert.Equal(getippt(() => SendKeys.SendWait(fall[1])), getippt(() => Senden.TextSenden(fall[0])));
             f.Close();
         }
 
